@@ -483,8 +483,8 @@ namespace SDKMeshInfo
 		}
 
 		/// <summary>
-		/// Each index buffer header is 8 + 8 + 4 + 8 = 28 bytes as read here, with indexType
-		/// followed directly by dataOffset.
+		/// Each index buffer header is 8 + 8 + 4 + 4 + 8 = 32 bytes, with four bytes of padding
+		/// between indexType and dataOffset.
 		/// </summary>
 		private void LoadIndexBuffersHeaders(byte[] file)
 		{
@@ -498,7 +498,7 @@ namespace SDKMeshInfo
 				m_ibHeaders[i].sizeBytes = BitConverter.ToUInt64(file, offset);
 				offset += 8;
 				m_ibHeaders[i].indexType = BitConverter.ToUInt32(file, offset);
-				offset += 4;
+				offset += 8;
 				m_ibHeaders[i].dataOffset = BitConverter.ToUInt64(file, offset);
 				offset += 8;
 			}
@@ -542,9 +542,10 @@ namespace SDKMeshInfo
 				offset += 4;
 
 				// Each bounding box vector reads three floats and returns the offset 12 bytes
-				// further on.
+				// further on. Four bytes of padding follow the extents, before subsetOffset.
 				offset = m_meshes[i].boundingBoxCenter.LoadBinaryData(file, offset);
 				offset = m_meshes[i].boundingBoxExtents.LoadBinaryData(file, offset);
+				offset += 4;
 
 				m_meshes[i].subsetOffset = BitConverter.ToUInt64(file, offset);
 				offset += 8;
@@ -625,8 +626,8 @@ namespace SDKMeshInfo
 
 		/// <summary>
 		/// Each material holds, in order: a 100-byte name, a 260-byte path, and three 260-byte
-		/// texture names, then four RGBA colours and a power value. That is 100 + 4×260 + 4×16 + 4
-		/// = 1208 bytes per material.
+		/// texture names, then four RGBA colours, a power value and six 64-bit slots that are not
+		/// read. That is 100 + 4×260 + 4×16 + 4 + 48 = 1256 bytes per material.
 		/// </summary>
 		private void LoadMaterials(byte[] file)
 		{
@@ -683,7 +684,7 @@ namespace SDKMeshInfo
 				offset = m_materials[i].material.Emissive.LoadBinaryData(file, offset);
 
 				m_materials[i].material.Power = BitConverter.ToSingle(file, offset);
-				offset += 4;
+				offset += 4 + 48;
 			}
 		}
 
