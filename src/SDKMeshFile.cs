@@ -425,8 +425,10 @@ namespace SDKMeshInfo
 			MemoryStream ms = new MemoryStream(file);
 			byte[] buffer = new byte[Marshal.SizeOf(typeof(Header))];
 			// A MemoryStream read may return fewer bytes than asked, so this loops until the whole
-			// header is filled. If the file is shorter than the header, Read returns 0 and the
-			// loop never ends.
+			// header is filled. A file shorter than the header is refused first, since Read would
+			// return 0 at its end and the loop would never end.
+			if (file.Length < buffer.Length)
+				throw new EndOfStreamException();
 			for (int readed = 0; readed < buffer.Length; )
 			{
 				readed += ms.Read(buffer, readed, buffer.Length - readed);
