@@ -33,11 +33,8 @@ namespace SDKMeshInfo
             // LastIndexOf, which happens when the box is empty or has no backslash, into a
             // zero-length substring.
             ofDialog.InitialDirectory = tbFilePath.Text.Substring(0, Math.Max(0, tbFilePath.Text.LastIndexOf('\\')));
-            ofDialog.ShowDialog();
-            // FileName stays empty if the user cancels before ever choosing a file. After one file
-            // has been chosen, a later cancel leaves the old name in place, so that file is loaded
-            // again.
-            if (ofDialog.FileName.CompareTo("") != 0)
+            // Only a file chosen with Open is loaded; Cancel leaves the window as it was.
+            if (ofDialog.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
