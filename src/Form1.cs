@@ -38,13 +38,14 @@ namespace SDKMeshInfo
             {
                 try
                 {
-                    // A new SDKMeshFile object is created before loading. If loading throws,
-                    // m_file still refers to this partly filled object rather than to the
-                    // previously loaded one.
-                    m_file = new SDKMeshFile();
+                    // A new SDKMeshFile object is created before loading and becomes m_file only
+                    // once it is loaded. If loading throws, m_file still refers to the previously
+                    // loaded one (or stays null), never to this partly filled object.
+                    SDKMeshFile file = new SDKMeshFile();
                     // The assignment puts the chosen path into the text box, and the same value is
                     // passed to LoadFile.
-                    m_file.LoadFile(tbFilePath.Text = ofDialog.FileName);
+                    file.LoadFile(tbFilePath.Text = ofDialog.FileName);
+                    m_file = file;
                     HeaderInfoUpdate();
                     // Clearing both selections and hiding every panel keeps data from the previous
                     // file out of view until the user picks an element type again.
