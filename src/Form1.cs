@@ -1813,10 +1813,9 @@ namespace SDKMeshInfo
                 // listBox1's items are in the same order as m_panels, so the selected type index
                 // chooses its panel directly. Reordering either one breaks this mapping and the
                 // switch in listBox2_SelectedIndexChanged.
-                m_panels[listBox1.SelectedIndex].Visible = true;
+                m_panels[listBox1.SelectedIndex].Visible = count > 0;
                 // Selecting the first entry fires listBox2_SelectedIndexChanged, which fills the
-                // newly shown panel. With a count of zero the panel stays visible showing whatever
-                // it held before.
+                // newly shown panel. With a count of zero the panel stays hidden.
                 if (listBox2.Items.Count > 0)
                     listBox2.SelectedIndex = 0;
             }
