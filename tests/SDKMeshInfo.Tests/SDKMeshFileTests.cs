@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Text;
 using System.Threading.Tasks;
 using Xunit;
@@ -8,17 +7,10 @@ namespace SDKMeshInfo.Tests
 {
     public class SDKMeshFileTests
     {
-        static string WriteBytes(byte[] bytes)
-        {
-            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".sdkmesh");
-            File.WriteAllBytes(path, bytes);
-            return path;
-        }
-
         [Fact]
         public void FileThatIsNotSDKMeshIsRefused()
         {
-            string path = WriteBytes(Encoding.ASCII.GetBytes(new StringBuilder().Insert(0, "these are notes, not a mesh. ", 9).ToString(0, 256)));
+            string path = SDKMeshWriter.WriteBytes(Encoding.ASCII.GetBytes(new StringBuilder().Insert(0, "these are notes, not a mesh. ", 9).ToString(0, 256)));
             Assert.ThrowsAny<Exception>(() => new SDKMeshFile().LoadFile(path));
         }
 
@@ -27,7 +19,7 @@ namespace SDKMeshInfo.Tests
         [InlineData(50)]
         public void FileShorterThanTheHeaderIsRefused(int length)
         {
-            string path = WriteBytes(new byte[length]);
+            string path = SDKMeshWriter.WriteBytes(new byte[length]);
             Task load = Task.Run(() => new SDKMeshFile().LoadFile(path));
             Assert.Throws<AggregateException>(() => load.Wait(TimeSpan.FromSeconds(10)));
         }

@@ -78,8 +78,13 @@ namespace SDKMeshInfo.Tests
             }
             w.Write(new byte[count * (vbBytes + ibBytes)]);
 
+            return WriteBytes(ms.ToArray());
+        }
+
+        public static string WriteBytes(byte[] bytes)
+        {
             string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".sdkmesh");
-            File.WriteAllBytes(path, ms.ToArray());
+            File.WriteAllBytes(path, bytes);
             return path;
         }
 
