@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace SDKMeshInfo
 {
@@ -1742,43 +1743,43 @@ namespace SDKMeshInfo
             for (int i = 0; i < 3; ++i)
             {
                 helper = m_file.m_materials[index].material.Diffuse.vec4[i].ToString();
-                // Each component is cut to at most 6 characters of its formatted text so the
-                // values fit in the label. This truncates rather than rounds, so 0.123456789 shows
-                // as "0.1234", and an exponent form like "1E-07" is kept whole only because it is
-                // short.
-                lMatIMatDiff.Text += helper.Substring(0,Math.Min(6,helper.Length)) + "; ";
+                // Each component's digits are cut to at most 6 characters of its formatted text so
+                // the values fit in the label. This truncates rather than rounds, so 0.123456789
+                // shows as "0.1234", and an exponent is always kept, so 1.234567E-05 shows as
+                // "1.2345E-05".
+                lMatIMatDiff.Text += Regex.Replace(helper, "^([^E]{6})[^E]*", "$1") + "; ";
             }
             helper = m_file.m_materials[index].material.Diffuse.vec4[3].ToString();
-            lMatIMatDiff.Text += helper.Substring(0, Math.Min(6, helper.Length));
+            lMatIMatDiff.Text += Regex.Replace(helper, "^([^E]{6})[^E]*", "$1");
             lMatIMatDiff.Text = lMatIMatDiff.Text.Replace(',', '.');
             lMatIMatAmbient.Text = "";
             for (int i = 0; i < 3; ++i)
             {
                 helper = m_file.m_materials[index].material.Ambient.vec4[i].ToString();
-                lMatIMatAmbient.Text += helper.Substring(0, Math.Min(6, helper.Length)) + "; ";
+                lMatIMatAmbient.Text += Regex.Replace(helper, "^([^E]{6})[^E]*", "$1") + "; ";
             }
             helper = m_file.m_materials[index].material.Ambient.vec4[3].ToString();
-            lMatIMatAmbient.Text += helper.Substring(0, Math.Min(6, helper.Length));
+            lMatIMatAmbient.Text += Regex.Replace(helper, "^([^E]{6})[^E]*", "$1");
             lMatIMatAmbient.Text = lMatIMatAmbient.Text.Replace(',', '.');
 
             lMatIMatSpec.Text = "";
             for (int i = 0; i < 3; ++i)
             {
                 helper = m_file.m_materials[index].material.Specular.vec4[i].ToString();
-                lMatIMatSpec.Text += helper.Substring(0, Math.Min(6, helper.Length)) + "; ";
+                lMatIMatSpec.Text += Regex.Replace(helper, "^([^E]{6})[^E]*", "$1") + "; ";
             }
             helper = m_file.m_materials[index].material.Specular.vec4[3].ToString();
-            lMatIMatSpec.Text += helper.Substring(0, Math.Min(6, helper.Length));
+            lMatIMatSpec.Text += Regex.Replace(helper, "^([^E]{6})[^E]*", "$1");
             lMatIMatSpec.Text = lMatIMatSpec.Text.Replace(',', '.');
 
             lMatIMatEmissive.Text = "";
             for (int i = 0; i < 3; ++i)
             {
                 helper = m_file.m_materials[index].material.Emissive.vec4[i].ToString();
-                lMatIMatEmissive.Text += helper.Substring(0, Math.Min(6, helper.Length)) + "; ";
+                lMatIMatEmissive.Text += Regex.Replace(helper, "^([^E]{6})[^E]*", "$1") + "; ";
             }
             helper = m_file.m_materials[index].material.Emissive.vec4[3].ToString();
-            lMatIMatEmissive.Text += helper.Substring(0, Math.Min(6, helper.Length));
+            lMatIMatEmissive.Text += Regex.Replace(helper, "^([^E]{6})[^E]*", "$1");
             lMatIMatEmissive.Text = lMatIMatEmissive.Text.Replace(',', '.');
 
             lMatIMatPower.Text = m_file.m_materials[index].material.Power.ToString();
